@@ -1,14 +1,6 @@
-using Bootstrap;
-using MetadataResolution;
-
 namespace Bootstrap
 {
-    using System.Timers;
-    using System.Windows.Forms;
-    using System.Security.Principal;
     using System.Runtime.CompilerServices;
-    using Microsoft.Win32;
-    using Bootstrap;
 
     /// <summary>
     /// Calling Initialize forces this type's initialisation at a definite point during start-up.
@@ -20,12 +12,12 @@ namespace Bootstrap
         /// <summary>
         /// NoInlining keeps this empty call in place so it still triggers the static constructor.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public TypeInitTrigger()
         {
         }
@@ -33,7 +25,7 @@ namespace Bootstrap
         /// <summary>
         /// An explicit static constructor makes initialisation run exactly on first member access.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [MethodImpl(MethodImplOptions.NoInlining)]
         static TypeInitTrigger()
         {
         }
